@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using static Alnolin.Agenta.AppDb;
 
 
 namespace Alnolin.Agenta.Vertrag;

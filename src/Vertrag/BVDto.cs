@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;
 using Alnolin.Agenta.Shared;
-using static Alnolin.Agenta.AppDb;
 
 
 namespace Alnolin.Agenta.Vertrag;

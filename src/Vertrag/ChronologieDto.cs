@@ -1,5 +1,4 @@
 using Alnolin.Agenta.Shared;
-using static Alnolin.Agenta.AppDb;
 
 
 namespace Alnolin.Agenta.Vertrag;

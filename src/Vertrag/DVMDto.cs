@@ -1,4 +1,3 @@
-using static Alnolin.Agenta.AppDb;
 
 
 namespace Alnolin.Agenta.Vertrag;

@@ -1,6 +1,5 @@
 using System.ComponentModel.DataAnnotations;
 using Alnolin.Agenta.Shared;
-using static Alnolin.Agenta.AppDb;
 
 
 namespace Alnolin.Agenta.Vertrag;

@@ -1,4 +1,3 @@
-using Alnolin.Agenta.Database;
 using Alnolin.Agenta.Shared;
 using System.ComponentModel.DataAnnotations;
 

@@ -1,4 +1,3 @@
-using Alnolin.Agenta.Database;
 using System.ComponentModel.DataAnnotations;
 
 namespace Alnolin.Agenta.Vertrag

@@ -1,6 +1,5 @@
 using System;
 using System.ComponentModel.DataAnnotations;
-using BrokerHelfer.Shared;
 using Alnolin.Agenta.Shared;
 
 namespace Alnolin.Agenta.Vertrag;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BrokerHelfer.Shared;
 
 namespace Alnolin.Agenta.Vertrag;
 /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Serialization;
-using BrokerHelfer.Shared;
 using Newtonsoft.Json;
 
 namespace Alnolin.Agenta.Vertrag;

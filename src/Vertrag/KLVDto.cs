@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Linq;
-using BrokerHelfer.Shared;
 using Alnolin.Agenta.Shared;
 
 namespace Alnolin.Agenta.Vertrag

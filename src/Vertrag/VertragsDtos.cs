@@ -7,9 +7,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Text.Json.Serialization;
 using Newtonsoft.Json;
-using static Shared.JSS;
 using Newtonsoft.Json.Linq;
-using Alnolin.Agenta.Controllers;
 
 namespace Alnolin.Agenta.Vertrag{
 

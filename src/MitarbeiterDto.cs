@@ -24,6 +24,35 @@ namespace Alnolin.Agenta
 
         public Berechtigungen Berechtigung { get; set; }
 
+        public decimal Id { get; set; }
+        public string Nummer { get; set; }
+        public string Titel { get; set; }
+        public string Vorname { get; set; }
+        public string Name { get; set; }
+        public char Geschlecht { get; set; }
+        public DateTime Geburtsdatum { get; set; }
+        public string Geburtsort { get; set; }
+        public string Beruf { get; set; }
+        public DateTime TeatigSeit { get; set; }
+        public string DatevNr { get; set; }
+        public decimal VSHBeitrag { get; set; }
+        public decimal VSHHoehe { get; set; }
+        public string Zusatz { get; set; }
+        public string Bemerkung { get; set; }
+        public Adresse Adresse { get; set; }
+        public List<Kommunikation> Kommunikation { get; set; }
+        public List<BankDto> Konten { get; set; }
+        public List<MitarbeiterMandantenDto> Mandanten { get; set; }
+        public List<StufenDto> Stufen { get; set; }
+        public List<BueroDetDto> Bueros { get; set; }
+        public List<DirektvertragsDto> Direktvertraege { get; set; }
+        public List<FehlzeitenDto> Fehlzeiten { get; set; }
+        public List<KleinunternehmerDto> Kleinunternehmer { get; set; }
+        public List<RegisterDto> Register { get; set; }
+        public List<VorgesetztenDto> Vorgesetzte { get; set; }
+        public List<ZufuehrerDto> Zufuehrer { get; set; }
+        public List<ZusatzDto> Zusaetze { get; set; }
+
         /// <summary>
         /// Mitarbeiter
         /// </summary>
@@ -128,5 +157,13 @@ namespace Alnolin.Agenta
             qi.AddZeile($"{mandantenText}{(stufenText == null ? "" : $", {stufenText}")}");
             return qi;
         }
+    }
+
+    /// <summary>
+    /// Rechte eines Mitarbeiters.
+    /// </summary>
+    public enum Berechtigungen
+    {
+        Keine,
     }
 }

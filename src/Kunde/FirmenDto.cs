@@ -73,6 +73,7 @@ public partial class FirmenDto : KundenDto
 	[Newtonsoft.Json.JsonIgnore]
 	[System.Text.Json.Serialization.JsonIgnore]
 	public override List<PersonenDto> Personen => Mitarbeiter;
+	public List<PersonenDto> Mitarbeiter { get; set; } = new();
 
 	/// <summary>
 	/// Builds a new object on every read, with three sample staff members.

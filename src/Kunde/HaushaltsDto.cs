@@ -26,6 +26,7 @@ public partial class HaushaltsDto : KundenDto
 	[Newtonsoft.Json.JsonIgnore]
 	[System.Text.Json.Serialization.JsonIgnore]
 	public override List<PersonenDto> Personen => Bewohner;
+	public List<PersonenDto> Bewohner { get; set; } = new();
 
 	/// <summary>
 	/// Needs at least four residents because the indexes 0 to 3 below are set directly.
@@ -39,8 +40,8 @@ public partial class HaushaltsDto : KundenDto
 		// Uses the current millisecond so sample households vary; the first two residents always
 		// get opposite genders.
 		var wurf = DateTime.Now.Millisecond % 2 == 1;
-		fake.Bewohner[0].Geschlecht = wurf ? Geschlecht.männlich : Geschlecht.weiblich;
-		fake.Bewohner[1].Geschlecht = !wurf ? Geschlecht.männlich : Geschlecht.weiblich;
+		fake.Bewohner[0].Geschlecht = wurf ? Geschlecht.Maennlich : Geschlecht.Weiblich;
+		fake.Bewohner[1].Geschlecht = !wurf ? Geschlecht.Maennlich : Geschlecht.Weiblich;
 
 		fake.Bewohner[0].Art = Personenarten.Haushaltsvostand;
 		fake.Bewohner[1].Art = Personenarten.Partner;

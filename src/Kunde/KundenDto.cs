@@ -45,6 +45,7 @@ public override decimal EntitaetsId => Id;
 	public Adresse Adresse { get; set; } = new();
 	[ValidateChild]
 	public List<InteraktionsDto> Interaktionshistorie { get; set; } = new();
+	public abstract List<PersonenDto> Personen { get; }
 
 	/// <summary>
 	/// Fills the shared fields of an existing client; the subtypes add their own members

@@ -19,6 +19,21 @@ namespace Alnolin.Agenta.Shared
         public override EntityTypes Typ => EntityTypes.Person;
         public override decimal EntitaetsId => Id;
 
+        public decimal Id { get; set; }
+        public string Name { get; set; }
+        public string Vorname { get; set; }
+        public DateTime Geburtsdatum { get; set; }
+        public string Geburtsname { get; set; }
+        public string Geburtsort { get; set; }
+        public List<Kommunikation> Kommunikation { get; set; }
+        public List<BankDto> Konten { get; set; }
+        public Risiken Risiken { get; set; }
+        public string Sozialversicherungsnummer { get; set; }
+        public decimal Rabattverein { get; set; }
+        public Personenarten Art { get; set; }
+        public DateTime? Sterbedatum { get; set; }
+        public Geschlecht Geschlecht { get; set; }
+
         /// <summary>
         /// Ermittelter Name mt Vorname + Name
         /// </summary>
@@ -35,7 +50,7 @@ namespace Alnolin.Agenta.Shared
             Id = Fakes.Id(7),
             Name = Fakes.Nachname,
             Vorname = Fakes.Vorname,
-            Kommunikation = new() { Kommunikation.Fake, Kommunikation.Fake },
+            Kommunikation = new() { Shared.Kommunikation.Fake, Shared.Kommunikation.Fake },
             Konten = new() { BankDto.Fake, BankDto.Fake },
             Risiken = Alnolin.Agenta.Shared.Risiken.Fake,
             Sozialversicherungsnummer = Fakes.Nummer(10),
@@ -84,6 +99,14 @@ namespace Alnolin.Agenta.Shared
     /// </summary>
     public partial class PersonenLookupDto : IPerson
     {
+        public decimal ID { get; set; }
+        public string Name { get; set; }
+        public string Vorname { get; set; }
+        public DateTime Geburtsdatum { get; set; }
+        public Geschlecht Geschlecht { get; set; }
+        public decimal KundenId { get; set; }
+        public string KundenNummer { get; set; }
+
         public string NameUndNummer => $"{Vorname} {Name} ({KundenNummer})";
         /// <summary>
         /// Trim removes the joining space when the first name or the surname is missing, e.g. a

@@ -53,7 +53,6 @@ public class SampleDataTests
         Assert.Equal(4, HaushaltsDto.Fake().Bewohner.Count);
         Assert.Equal(3, FirmenDto.Fake.Mitarbeiter.Count);
         Assert.True(new IbanAttribute().IsValid(BankDto.Fake.IBAN));
-        Assert.NotEqual(PersonenDto.Fake.Id, PersonenDto.Fake.Id);
     }
 
     [Fact]

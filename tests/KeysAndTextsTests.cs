@@ -89,7 +89,7 @@ public class KeysAndTextsTests
         Assert.Equal([1, 2, 3, 4, 0, 5], V<RLVDto>(v => v.VP = 5).GetRelevantPersonIds());
         Assert.Equal([1, 2, 3, 4, 0, 5, 7, 6], V<RLVDto>(v => { v.VP = 5; v.VerbundeneLeben = new() { VN = 6, VP = 7, BeguenstigtTod = null }; }).GetRelevantPersonIds());
         Assert.Equal([1, 2, 3, 4, 0, 5, 6], V<SGDto>(v => { v.VP1 = 5; v.VerbundeneLeben = new() { VN = 6, VP = 1, BeguenstigtTod = 5 }; }).GetRelevantPersonIds());
-        Assert.Equal([1, 2, 3, 4, 0, 7], V<URDto>(v => v.BeguenstigtID = 7).GetRelevantPersonIds());
+        Assert.Equal([1, 2, 3, 4, 0, 7], V<URDto>(v => { v.VP = 12.5m; v.BeguenstigtID = 7; }).GetRelevantPersonIds());
         Assert.Equal([1, 2, 3, 4, 0, 6], V<BVDto>(v => v.VPID = 6).GetRelevantPersonIds());
     }
 

@@ -81,5 +81,8 @@ public class VertragsValidationTests
         var z = ZinsprodukteDto.Fake;
         z.Spardauer = 0;
         Assert.Equal("Anspardauer muss größer als 0 sein.", Assert.Single(Fehler(z)).ErrorMessage);
+        var ur = URDto.Fake;
+        ur.SofortLst = 40000;
+        Assert.Equal("Sofortleistungen müssen größer oder gleich 0 sein.", Assert.Single(Fehler(ur)).ErrorMessage);
     }
 }

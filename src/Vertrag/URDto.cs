@@ -66,7 +66,7 @@ public class URDto : VertragsDto, INachfolgevertrag
     public int? Uebergang { get; set; } //NUMERIC(15.0)
 
     //PRODUKT_UVERSICH_QUERY:UV: Sofortleistungen
-    [Range(0, int.MaxValue, ErrorMessage = "Sofortleistungen müssen größer oder gleich 0 sein.")]
+    [Range(0, short.MaxValue, ErrorMessage = "Sofortleistungen müssen größer oder gleich 0 sein.")]
     public int? SofortLst { get; set; } //SMALLINT
 
     //PRODUKT_UVERSICH_QUERY:UV: Kurkosten
@@ -74,7 +74,7 @@ public class URDto : VertragsDto, INachfolgevertrag
     public int? Kur { get; set; } //NUMERIC(15.0)
 
     //PRODUKT_UVERSICH_QUERY:UV: Rente
-    [Range(0, short.MaxValue, ErrorMessage = "Unfallrente muss größer oder gleich 0 sein.")]
+    [Range(0, 9999, ErrorMessage = "Unfallrente muss größer oder gleich 0 sein.")]
     public int? Rente { get; set; } //NUMERIC(4.0)
 
     //PRODUKT_UVERSICH_QUERY:UV: Gefahrengruppe
@@ -102,8 +102,8 @@ public class URDto : VertragsDto, INachfolgevertrag
         // values up to int.MaxValue round-trip.
         dto.KosmOp = 10000;
         dto.Bergung = 5000;
-        // KHTG, Genesung, KTG and Rente are capped at short.MaxValue (32767) to match their
-        // SMALLINT or four-digit columns.
+        // KHTG, Genesung, KTG and SofortLst are capped at short.MaxValue (32767) to match their
+        // SMALLINT columns, and Rente at 9999 for its four-digit column.
         dto.KHTG = 50;
         dto.Genesung = 100;
         dto.BasisInv = 100000;
@@ -120,11 +120,11 @@ public class URDto : VertragsDto, INachfolgevertrag
     #endregion Fake
 
     /// <summary>
-    /// Adds VP and BeguenstigtID to the base person ids through grpi. Union also removes
-    /// duplicates, so an id already present in the base set is returned only once.
+    /// Adds BeguenstigtID to the base person ids through grpi; VP is a percentage, not a person.
+    /// Union also removes duplicates, so an id already present in the base set is returned only once.
     /// </summary>
     public override IEnumerable<decimal> GetRelevantPersonIds()
     {
-        return base.GetRelevantPersonIds().Union(grpi(VP, BeguenstigtID));
+        return base.GetRelevantPersonIds().Union(grpi(BeguenstigtID));
     }
 }

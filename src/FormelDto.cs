@@ -158,10 +158,10 @@ public class FormelDto : DetailDto
         }
 
         // This normalises the database text to enum-member form: "Nur AV" and "nur-av" both become
-        // "nur_av", which matches Nur_AV. ToLower depends on the current culture, and TryParse
-        // ignores case anyway.
+        // "nur_av", which matches Nur_AV. ToLowerInvariant keeps an "I" an "i" under any culture, and
+        // TryParse ignores case anyway.
         var strParser = strDb
-            .ToLower()
+            .ToLowerInvariant()
             .Trim()
             .Replace(" ", "_")
             .Replace("-", "_");

@@ -74,9 +74,8 @@ namespace Alnolin.Agenta.Vertrag
         {
             var list = new List<decimal>();
             list.AddRange(base.GetRelevantPersonIds());
-            // A null Versperson adds 0 to the list instead of being skipped, so callers may see id
-            // 0.
-            list.Add(Versperson.GetValueOrDefault());
+            // A null Versperson is skipped by grpi.
+            list.AddRange(grpi(Versperson));
 
             return list.Distinct();
         }

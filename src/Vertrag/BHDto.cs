@@ -87,21 +87,21 @@ public class BHDto : VertragsDto
     public static BHDto Fake => MakeFake<BHDto>(f =>
     {
         f.BHID = (int)Fakes.Id(5);
-        f.VSPers = (decimal?)1234.56;
-        f.Personenschaeden = (decimal?)100000.00;
-        f.Sachschaeden = (decimal?)50000.00;
-        f.Vermoegensschaeden = (decimal?)25000.00;
-        f.Versicherungssumme = (decimal?)300000.00;
-        f.Taetigkeitsschaeden = (decimal?)20000.00;
-        f.Selbstbehalt = (decimal?)500.00;
+        f.VSPers = 1234.56m;
+        f.Personenschaeden = 100000m;
+        f.Sachschaeden = 50000m;
+        f.Vermoegensschaeden = 25000m;
+        f.Versicherungssumme = 300000m;
+        f.Taetigkeitsschaeden = 20000m;
+        f.Selbstbehalt = 500m;
         f.Maximierung = 2;
         f.Privathaftpflicht = true;
         f.Tierhaftpflicht = true;
         f.Hundehaftpflicht = true;
         f.Pferdehaftpflicht = true;
         f.Gewaesserschadenhaftpflicht = true;
-        f.Jahresumsatz = (decimal?)1500000.00;
-        f.LohnGehaltssumme = (decimal?)750000.00;
+        f.Jahresumsatz = 1500000m;
+        f.LohnGehaltssumme = 750000m;
         f.AnzAzubis = 5;
         f.AnzVollzeitMitarbeiter = 20;
         f.AnzTeilzeitMitarbeiter = 10;

@@ -70,22 +70,22 @@ public class BSDDto : VertragsDto
     public static BSDDto Fake => MakeFake<BSDDto>(f =>
     {
         f.Auszahlung = DateTime.Now.AddMonths(3);
-        f.KreditSumme = (decimal?)50000.00;
-        f.Nominal = (decimal?)5.0;
+        f.KreditSumme = 50000m;
+        f.Nominal = 5m;
         f.ZinsFest = true;
-        f.TilgSatz = (decimal?)2.0;
+        f.TilgSatz = 2m;
         f.TilgBeginn = DateTime.Now.AddMonths(4);
-        f.Auszahlungssumme = (decimal?)49000.00;
-        f.Zinssatz = (decimal?)4.5;
+        f.Auszahlungssumme = 49000m;
+        f.Zinssatz = 4.5m;
         f.ZinsFestZeit = 5;
         f.Zum = DateTime.Now.AddYears(10);
         f.TilgVerrechnung = "Direkt";
-        f.Restschuld = (decimal?)40000.00;
+        f.Restschuld = 40000m;
         f.DisagioTyp = "Standard";
         f.Verwendung = "Wohnungsrenovierung";
-        f.KostenKontoSonstige = (decimal?)100.00;
-        f.KostenKonto = (decimal?)10.00;
+        f.KostenKontoSonstige = 100m;
+        f.KostenKonto = 10m;
         f.Disagio = 2.5m;
-        f.RatenPa = (decimal?)6000.00;
+        f.RatenPa = 6000m;
     });
 }

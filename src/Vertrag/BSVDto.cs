@@ -55,19 +55,19 @@ public class BSVDto : VertragsDto
     /// </summary>
     public static BSVDto Fake => MakeFake<BSVDto>(f =>
     {
-        f.SparZiel = (decimal?)150000;
+        f.SparZiel = 150000m;
         f.Baupraemie = true;
         f.VWL = false;
-        f.Zinssatz = (decimal?)1.5;
-        f.MinSparLeistung = (decimal?)200;
-        f.AktWert = (decimal?)45000;
+        f.Zinssatz = 1.5m;
+        f.MinSparLeistung = 200m;
+        f.AktWert = 45000m;
         f.Zuteilung = DateTime.Today.AddYears(4);
-        f.KostenKonto = (decimal?)5;
+        f.KostenKonto = 5m;
         f.Verwendungszweck = "Eigenheimfinanzierung";
-        f.Darlehnzins = (decimal?)2.2;
+        f.Darlehnzins = 2.2m;
         f.AktWertper = DateTime.Today.AddDays(-45);
-        f.KostenAbschl = (decimal?)300;
-        f.KostenSonst = (decimal?)10;
+        f.KostenAbschl = 300m;
+        f.KostenSonst = 10m;
         f.Fristigkeit = 10;
     });
 }

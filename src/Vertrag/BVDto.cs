@@ -59,12 +59,12 @@ public class BVDto : VertragsDto
         f.LVID = (long)Fakes.Id(5);
         f.Tarifart = 3;
         f.BeitragBis = DateTime.Today.AddYears(5);
-        f.BruttoBeitrag = (decimal?)250.75;
+        f.BruttoBeitrag = 250.75m;
         f.Dynamik = 2.5m;
         f.Ueberschuss = "Beitragsverrechnung";
         f.Rentensteigerung = 3;
         f.BUZLst = DateTime.Today.AddYears(-2);
-        f.BUZRente = (decimal?)750;
+        f.BUZRente = 750m;
         f.BUZBeruf = "Ingenieur";
         f.BUZGruppe = "A";
         f.BUZRisiko = 2;

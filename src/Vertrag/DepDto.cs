@@ -39,13 +39,13 @@ public class DEPDto : VertragsDto
     public static DEPDto Fake => MakeFake<DEPDto>(f =>
     {
         f.VN2 = Fakes.Id(5);
-        f.Ausgabeaufschlag = (decimal?)5.0;
-        f.Rendite = (decimal?)3.5;
+        f.Ausgabeaufschlag = 5m;
+        f.Rendite = 3.5m;
         f.Verwendungszweck = "Sparen für den Ruhestand";
         f.SonstVerw = "Keine weiteren Infos";
         f.Auszahlungsplan_LiquiVon = DateTime.Today.AddYears(5);
         f.Auszahlungsplan_LiquiBis = DateTime.Today.AddYears(30);
-        f.Lfd_Beitrag = (decimal?)150;
+        f.Lfd_Beitrag = 150m;
         f.Lfd_Zahlweise = Zahlweisen.monatlich;
         f.DepPositionen = new List<DepPosition> { DepPosition.Fake, DepPosition.Fake };
         f.Fristigkeit = 10;
@@ -104,10 +104,10 @@ public class DepPosition
         WKN = "AB1234",
         ISIN = "DE000AB12345",
         Name = "Beispiel Fonds",
-        Anteile = (decimal?)100.5,
-        Anteilspreis = (decimal?)23.45,
+        Anteile = 100.5m,
+        Anteilspreis = 23.45m,
         Waehrung = "EUR",
-        Wert = (decimal?)2345.67,
+        Wert = 2345.67m,
         WertDatum = DateTime.Today
     };
 }

@@ -156,8 +156,8 @@ public class FrvRvDto: VertragsDto, IJsonOnDeserializing, IJsonOnDeserialized{ /
 			get{
 				return new FoerderungBAV() { Durchfuehrungsweg= Durchfuehrungswege.Direktversicherung363, 
 					Finanzierungdurch="Test", Tarifoption= Tarifoptionen.Normale,  Pauschsteuer=true, PauschSteuerzahlt="Test", 
-					 Anspruch_AR=new decimal(1234.56), Anspruch_HR=new decimal(1234.56), Anspruch_BU=new decimal(1234.56), 
-					 Anspruch_Kapital=new decimal(123456.78), GespaltenesBezugsrecht=true};
+					 Anspruch_AR=1234.56m, Anspruch_HR=1234.56m, Anspruch_BU=1234.56m, 
+					 Anspruch_Kapital=123456.78m, GespaltenesBezugsrecht=true};
 			}
 		}
 	}
@@ -172,26 +172,26 @@ public class FrvRvDto: VertragsDto, IJsonOnDeserializing, IJsonOnDeserialized{ /
 			return MakeFake<FrvRvDto>(f => {
 				// The id is cast to long to match LVID here; GFVDto casts it to int instead.
 				f.LVID = (long)Fakes.Id(5);
-				f.BeguenstigtLeben = new decimal(12345.67);
-				f.BeguenstigtTod = new decimal(12345.67);
-				f.VP = new decimal(12345.67);
+				f.BeguenstigtLeben = 12345.67m;
+				f.BeguenstigtTod = 12345.67m;
+				f.VP = 12345.67m;
 				// BeitragBis lies in the past while RenteBegin lies in the future, which gives a
 				// contract that is paid up but not yet paying out.
 				f.BeitragBis = DateTime.Now.AddYears(-1);
 				f.RenteBegin = DateTime.Now.AddYears(10);
-				f.BeginnZahlung = new decimal(12345.67);
-				f.Dynamik = new decimal(123.45);
+				f.BeginnZahlung = 12345.67m;
+				f.Dynamik = 123.45m;
 				f.TodAnsparphase = LeistungenSparphase.Beliebig;
 				f.TodRentenbezug = LeistungenRente.Kaptialzahlung;
 				f.Rentengarantiezeit = 5;
 				f.RentenDynamik = Rentendynamiken.KonstanteRente;
-				f.GarRente = new decimal(1234.56);
-				f.VersSumme = new decimal(123456.78);
-				f.GesRente = new decimal(1234.56);
-				f.AblaufLst = new decimal(1234567.89);
-				f.RueckKauf = new decimal(1234567.89);
+				f.GarRente = 1234.56m;
+				f.VersSumme = 123456.78m;
+				f.GesRente = 1234.56m;
+				f.AblaufLst = 1234567.89m;
+				f.RueckKauf = 1234567.89m;
 				f.RueckKaufDatum = DateTime.Now.AddYears(-2);
-				f.Witwenrente = new decimal(1234.56);
+				f.Witwenrente = 1234.56m;
 				f.Verwendungszweck = "Test";
 				f.Rentensteigerung = 2;
 				f.BUZAktiv = true;
@@ -376,20 +376,20 @@ public class GFVDto: VertragsDto{
 			return MakeFake<GFVDto>(f => {
 				// LVID is an int on this type, so the id is cast to int, not long as in FrvRvDto.
 				f.LVID = (int)Fakes.Id(5);
-				f.VP = new decimal(12345.67);
+				f.VP = 12345.67m;
 				f.BeitragBis = DateTime.Now.AddYears(-1);
 				f.LeistungBis = DateTime.Now.AddYears(10);
-				f.BruttoBeitrag = new decimal(1234.56);
-				f.Dynamik = new decimal(123.45);
+				f.BruttoBeitrag = 1234.56m;
+				f.Dynamik = 123.45m;
 				f.Ueberschussverwendung = "Beitragsverrechnung";
 				f.Rentensteigerung = 3;
-				f.Rente = new decimal(1234.56);
+				f.Rente = 1234.56m;
 				f.Beruf = "Softwareentwickler";
 				f.Risikogruppe = "A1";
-				f.Risikozuschlag = new decimal(12.34);
-				f.Rendite = new decimal(5.6);
+				f.Risikozuschlag = 12.34m;
+				f.Rendite = 5.6m;
 				f.FondsTyp = "Mischfonds";
-				f.Investmentguthaben = new decimal(123456.78);
+				f.Investmentguthaben = 123456.78m;
 				f.InvestmentguthabenVom = DateTime.Now.AddYears(-3);
 				f.Anlagekonzept = Anlagekonzepte.Hybrid2Topf;
 				f.VPRisiken = Risiken.Fake;
@@ -431,10 +431,10 @@ public class GKVDto: VertragsDto{
 				f.GKVID = Fakes.Id(5);
 				f.VPID = Fakes.Id(5);
 				f.Familienversichert = true;
-				f.KVBeitrag = new decimal(123.45);
+				f.KVBeitrag = 123.45m;
 				f.LFZ = 6;
-				f.PVSatz = new decimal(2.5);
-				f.PVBeitrag = new decimal(45.67);
+				f.PVSatz = 2.5m;
+				f.PVBeitrag = 45.67m;
 				f.BeitragAN = 78.90m;
 				f.Wahltarif = false;
 			});

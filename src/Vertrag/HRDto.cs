@@ -70,7 +70,7 @@ public class HRDto : VertragsDto, INachfolgevertrag
     /// <summary>
     /// Sample record built through MakeFake. Each access to Fake creates a new instance.
     /// </summary>
-    public static HRDto Fake => VertragsDto.MakeFake(new Action<HRDto>((f) =>
+    public static HRDto Fake => VertragsDto.MakeFake<HRDto>(f =>
     {
         f.HRID = (long)Fakes.Id(5);
         f.Fahrrad = 500;
@@ -93,6 +93,6 @@ public class HRDto : VertragsDto, INachfolgevertrag
         f.Aussen = 5000;
         f.StaendigBewohnt = true;
         f.Objektart = "Einfamilienhaus";
-    }));
+    });
 
 }

@@ -16,7 +16,7 @@ public class IPRDto : VertragsDto
     public int? BeitragsbefreiungAb { get; set; }
     public int? Sofortleistung { get; set; }
 
-    public static IPRDto Fake => VertragsDto.MakeFake(new Action<IPRDto>((f) =>
+    public static IPRDto Fake => VertragsDto.MakeFake<IPRDto>(f =>
     {
         f.IPRId = (long)Fakes.Id(5);
         f.Person = Fakes.Id(5);
@@ -25,7 +25,7 @@ public class IPRDto : VertragsDto
         f.Todesfallleistung = 10000;
         f.BeitragsbefreiungAb = 3;
         f.Sofortleistung = 5000;
-    }));
+    });
 
     /// <summary>
     /// Adds Person to the base ids. Union removes duplicates, so a person already listed in the

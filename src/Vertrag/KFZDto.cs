@@ -48,7 +48,7 @@ public class KFZDto : VertragsDto
     /// </summary>
     public bool SFSondereinstufung { get; set; }
 
-    public static KFZDto Fake => VertragsDto.MakeFake(new Action<KFZDto>((f) =>
+    public static KFZDto Fake => VertragsDto.MakeFake<KFZDto>(f =>
     {
         f.KFZID = (long)Fakes.Id(5);
         f.Kennz = "XY-1234";
@@ -64,6 +64,6 @@ public class KFZDto : VertragsDto
         f.Kennzeichenart = "Normalschild";
         f.Fahrzeugidentnummer = "WVWZZZ1JZ3W386752";
         f.SFSondereinstufung = false;
-    }));
+    });
 
 }

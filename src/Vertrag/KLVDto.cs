@@ -166,7 +166,7 @@ namespace Alnolin.Agenta.Vertrag
         /// The dates are computed relative to DateTime.Now. For example, RenteBegin falls 5 years
         /// and BeitragBis 10 years after creation, so the fake values change from run to run.
         /// </summary>
-        public static KLVDto Fake => VertragsDto.MakeFake(new Action<KLVDto>((f) =>
+        public static KLVDto Fake => VertragsDto.MakeFake<KLVDto>(f =>
         {
             f.LVID = (long)Fakes.Id(5);
             f.BeguenstigtLeben = Fakes.Id(5);
@@ -197,7 +197,7 @@ namespace Alnolin.Agenta.Vertrag
             f.Foerderungsart = Foerderungsarten.Riester;
             f.Riester = FoerderungRiester.Fake;
             f.BAV = FoerderungBAV.Fake;
-        }));
+        });
 
         /// <summary>
         /// Insured person, life beneficiary and death beneficiary are added to the base ids. Union

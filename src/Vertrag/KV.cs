@@ -45,13 +45,13 @@ public class KVPDto : KVDto
     /// Only the ambulant, inpatient and dental flags are filled. The other coverage flags stay
     /// null.
     /// </summary>
-    public static KVPDto Fake => VertragsDto.MakeFake(new Action<KVPDto>((dto) =>
+    public static KVPDto Fake => VertragsDto.MakeFake<KVPDto>(dto =>
     {
         dto.KVID = (long)Fakes.Id(5);
         dto.VPID = Fakes.Id(5);
         dto.Ambulant = true;
         dto.Stationaer = false;
         dto.Dental = true;
-    }));
+    });
 
 }

@@ -26,7 +26,7 @@ public class MADto : VertragsDto
     /// </summary>
     public List<int> Risikoorte { get; set; }
 
-    public static MADto Fake => VertragsDto.MakeFake(new Action<MADto>((dto) =>
+    public static MADto Fake => VertragsDto.MakeFake<MADto>(dto =>
     {
         // The sample id from Fakes.Id is narrowed to int for this record.
         dto.MAID = (int)Fakes.Id(5);
@@ -36,5 +36,5 @@ public class MADto : VertragsDto
         dto.MaschinenStationaer = false;
         dto.Feuerversicherung = true;
         dto.Risikoorte = new List<int> { 1, 2, 3 };
-    }));
+    });
 }

@@ -45,7 +45,7 @@ public class MODto : VertragsDto
     public string TSN { get; set; }
     public string Kennz { get; set; }
 
-    public static MODto Fake => VertragsDto.MakeFake(new Action<MODto>((dto) =>
+    public static MODto Fake => VertragsDto.MakeFake<MODto>(dto =>
     {
         dto.KFZID = (long)Fakes.Id(5);
         dto.HPDeckung = "Volldeckung";
@@ -61,6 +61,6 @@ public class MODto : VertragsDto
         dto.Kennzeichenart = "PKW";
         dto.TSN = "ABA";
         dto.Kennz = "XYZ-1234";
-    }));
+    });
 
 }

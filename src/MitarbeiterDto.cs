@@ -147,7 +147,7 @@ namespace Alnolin.Agenta
                 return null;
             }
 
-            var qi = new QuickInfo(((IPerson)this).Vollername());
+            var qi = new QuickInfo(this.Vollername());
             var mandantenText = GetMandantenText();
             var stufenText = GetStufenText();
             var telText = GetTelText();

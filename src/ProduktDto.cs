@@ -1,7 +1,6 @@
 #nullable enable
 namespace Alnolin.Agenta;
 
-using System.Collections;
 using System.ComponentModel.DataAnnotations;
 using BJ.Collections;
 using Shared;
@@ -18,7 +17,7 @@ public class ProduktDto : AgentaDto
     /// </summary>
     static ProduktDto()
     {
-        ((IDictionary)EntityNames).Overwrite(
+        EntityNames.Overwrite(
             EntityTypes.Produkte,
             "Produkte");
     }

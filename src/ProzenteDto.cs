@@ -1,6 +1,5 @@
 namespace Alnolin.Agenta;
 
-using System.Collections;
 using BJ.Collections;
 using Shared;
 
@@ -15,7 +14,7 @@ public class ProzenteDto : AgentaDto
     /// </summary>
     static ProzenteDto()
     {
-        ((IDictionary)EntityNames).Overwrite(
+        EntityNames.Overwrite(
         EntityTypes.Prozente,
         "Verteilungsprozente");
     }

@@ -72,8 +72,8 @@ namespace Alnolin.Agenta.Shared
 			{
 				if (WerteArr[i] == null)
 					WerteArr[i] = "X";
-				if (WerteArr[i] is decimal)
-					WerteArr[i] = ((decimal)WerteArr[i]).ToString("0");
+				if (WerteArr[i] is decimal d)
+					WerteArr[i] = d.ToString("0");
 			}
 
 			if (WerteArr.Length > 0)

@@ -14,7 +14,7 @@ namespace Alnolin.Agenta.Shared
 		/// Removes all whitespace and uppercases, e.g. "de89 3704" becomes "DE893704"; null stays
 		/// null.
 		/// </summary>
-		public static string Normalize(string iban) => iban == null ? (string)null
+		public static string Normalize(string iban) => iban == null ? null
 				: new string(iban.Where(c => !char.IsWhiteSpace(c)).ToArray()).ToUpperInvariant();
 
 		public override bool IsValid(object value)

@@ -34,7 +34,7 @@ public class BasicZiel
     /// </summary>
     protected static T MakeFake<T>() where T:BasicZiel, new()
     {
-        T fake = new()
+        return new T
         {
             Analysetermine = 4.ToDecimal(),
             Antraege = 5.ToDecimal(),
@@ -44,7 +44,6 @@ public class BasicZiel
             Kontakte = 9.ToDecimal(),
             Terminvereinbarungen = 10.ToDecimal()
         };
-        return fake;
     }
 
 }

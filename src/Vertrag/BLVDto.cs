@@ -22,12 +22,9 @@ public class BLVDto : VertragsDto
     /// </summary>
     public static BLVDto Fake => MakeFake<BLVDto>(r =>
     {
-        var versicherungssumme = 34000;
-        var selbstbeteiligung = 1500;
-
         r.BLVID = (int)Fakes.Id(5);
-        r.Versicherungssumme = versicherungssumme;
-        r.Selbstbeteiligung = selbstbeteiligung;
+        r.Versicherungssumme = 34000;
+        r.Selbstbeteiligung = 1500;
         r.Risikoorte = [3, 9, 77 ];
         r.Sparte = "BLV";
         r.Produkt = "Bauleistung";

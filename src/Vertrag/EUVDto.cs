@@ -46,7 +46,6 @@ namespace Alnolin.Agenta.Vertrag
         public static EUVDto Fake => MakeFake<EUVDto>(
             f =>
             {
-                int faktor = 2;
                 f.LVID = (int)Fakes.Id(5);
                 // This sample value is a person id, not an amount; it is collected by
                 // GetRelevantPersonIds.
@@ -58,9 +57,8 @@ namespace Alnolin.Agenta.Vertrag
                 f.Tarifart = 1;
                 f.BUZLst = DateTime.Today.AddYears(-2);
                 f.BUZRente = 500.00m;
-                // The int faktor converts implicitly to decimal, giving a surcharge of 2, inside
-                // the 0 to 9999 range.
-                f.BUZRisiko = faktor;
+                // A surcharge of 2 lies inside the 0 to 9999 range.
+                f.BUZRisiko = 2;
                 f.BUZGruppe = "A";
                 f.BUZBeruf = "Softwareentwickler";
                 f.Rentensteigerung = 2;

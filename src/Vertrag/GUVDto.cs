@@ -102,7 +102,7 @@ namespace Alnolin.Agenta.Vertrag
         /// </summary>
         public override IEnumerable<decimal> GetRelevantPersonIds()
         {
-            return base.GetRelevantPersonIds().Union(grpi(BeguenstigtID, VerspersonID)); ;
+            return base.GetRelevantPersonIds().Union(grpi(BeguenstigtID, VerspersonID));
         }
     }
 }

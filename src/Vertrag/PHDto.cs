@@ -91,9 +91,6 @@ namespace Alnolin.Agenta.Vertrag
         /// </summary>
         public static PHDto Fake => VertragsDto.MakeFake<PHDto>(f => 
         {
-            // The int a is widened implicitly to decimal when it is assigned to THHunderasse and
-            // THPferderasse, giving 1m for both.
-            int a = 1;
             // Explicit cast to long for the id.
             f.PHID = (long)Fakes.Id(5);
             f.HPSparte = 1;
@@ -117,11 +114,11 @@ namespace Alnolin.Agenta.Vertrag
             f.VorschaedenAnzahl = 0;
             f.VorschaedenHoehe = 0m;
             f.BesondEinschl = 1;
-            f.THHunderasse = a;
+            f.THHunderasse = 1;
             f.THMischlingsRasse = 1.5m;
             f.THKampfhund = 0;
             f.THAnzahlHunde = 1;
-            f.THPferderasse = a;
+            f.THPferderasse = 1;
             f.THAnzahlPferde = 1;
             f.THReitverein = 0;
             f.THKutsche = 0;

@@ -299,7 +299,7 @@ namespace Alnolin.Agenta.Shared
 		public BUZBerechnungsvorgabe? Berechnungsvorgabe { get; set; }
 		public BUZUeberschuss? Ueberschuss { get; set; }
 
-		[Range(0, 32767, ErrorMessage = "Rentensteigerung muss größer oder gleich 0 sein.")]
+		[Range(0, short.MaxValue, ErrorMessage = "Rentensteigerung muss größer oder gleich 0 sein.")]
 		public int? Rentensteigerung { get; set; }
 		public decimal? Beitragsanteil { get; set; }
 		public decimal? Rente { get; set; }
@@ -307,7 +307,7 @@ namespace Alnolin.Agenta.Shared
 		public DateTime? Risikozeit { get; set; }
 		public DateTime? Leistungszeit { get; set; }
 
-		[Range(0, 32767, ErrorMessage = "Risikozuschlag muss größer oder gleich 0 sein.")]
+		[Range(0, short.MaxValue, ErrorMessage = "Risikozuschlag muss größer oder gleich 0 sein.")]
 		public int? Risikozuschlag { get; set; }
 
 		[MaxLength(90, ErrorMessage = "Beruf darf maximal 90 Zeichen lang sein.")]

@@ -41,14 +41,14 @@ namespace Alnolin.Agenta.Vertrag
         /// The upper bound 32767 equals short.MaxValue, so these daily-benefit and pension amounts
         /// must fit a signed 16-bit integer even though the property is an int.
         /// </summary>
-        [Range(0, 32767, ErrorMessage = "Krankenhaustagegeld muss zwischen 0 und 32.767 liegen.")]
+        [Range(0, short.MaxValue, ErrorMessage = "Krankenhaustagegeld muss zwischen 0 und 32.767 liegen.")]
         public int? KHTG { get; set; }
-        [Range(0, 32767, ErrorMessage = "Genesungskosten müssen zwischen 0 und 32.767 liegen.")]
+        [Range(0, short.MaxValue, ErrorMessage = "Genesungskosten müssen zwischen 0 und 32.767 liegen.")]
         public int? Genesung { get; set; }
-        [Range(0, 32767, ErrorMessage = "Unfalltagegeld muss zwischen 0 und 32.767 liegen.")]
+        [Range(0, short.MaxValue, ErrorMessage = "Unfalltagegeld muss zwischen 0 und 32.767 liegen.")]
         public int? KTG { get; set; }
         public int? KTGKarenz { get; set; }
-        [Range(0, 32767, ErrorMessage = "Unfallrente muss zwischen 0 und 32.767 liegen.")]
+        [Range(0, short.MaxValue, ErrorMessage = "Unfallrente muss zwischen 0 und 32.767 liegen.")]
         public int? Rente { get; set; }
         public int? ErheblicheGebrechen { get; set; }
         public int? RoomingLeistung { get; set; }

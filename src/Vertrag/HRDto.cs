@@ -42,7 +42,7 @@ public class HRDto : VertragsDto, INachfolgevertrag
     /// Every byte already lies within 0..255, so this check cannot fail for a value that has been
     /// set.
     /// </summary>
-    [Range(0, 255, ErrorMessage = "Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
+    [Range(0, byte.MaxValue, ErrorMessage = "Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
     public byte? VorschaedenAnzahl { get; set; }
 
     [Range(typeof(decimal), "0", "9999999999", ParseLimitsInInvariantCulture = true, ErrorMessage = "Vorschäden Höhe muss größer oder gleich 0 sein.")]

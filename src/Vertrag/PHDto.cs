@@ -43,7 +43,7 @@ namespace Alnolin.Agenta.Vertrag
         /// Values above 255 fail with the same "größer oder gleich 0" message, although the message
         /// mentions only the lower bound.
         /// </summary>
-        [Range(0, 255, ErrorMessage = "Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
+        [Range(0, byte.MaxValue, ErrorMessage = "Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
         public int? VorschaedenAnzahl { get; set; }
         /// <summary>
         /// The upper limit has ten nines, one digit more than the sums in the property record. The
@@ -82,7 +82,7 @@ namespace Alnolin.Agenta.Vertrag
         /// </summary>
         public bool EDiensthaftpflichtPartner { get; set; }
         public VorKuendigung? VorvertragGekuendigtDurch { get; set; }
-        [Range(0, 255, ErrorMessage = "Kinderanzahl muss größer oder gleich 0 sein.")]
+        [Range(0, byte.MaxValue, ErrorMessage = "Kinderanzahl muss größer oder gleich 0 sein.")]
         public int? AnzahlKinder { get; set; }
         public bool? BeEntladeschaeden { get; set; }
 

@@ -106,7 +106,7 @@ public class RSDto : VertragsDto, INachfolgevertrag
     /// <summary>
     /// VorschaedenAnzahl.
     /// </summary>
-    [Range(0, 255, ErrorMessage="Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
+    [Range(0, byte.MaxValue, ErrorMessage="Vorschäden (5 Jahre) muss größer oder gleich 0 sein.")]
     public int? VorschaedenAnzahl { get; set; }
 
     /// <summary>

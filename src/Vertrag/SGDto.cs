@@ -69,7 +69,7 @@ public class SGDto : VertragsDto
     /// <summary>
     /// AnzahlKinder.
     /// </summary>
-    [Range(0, 255, ErrorMessage="Kinderanzahl muss größer oder gleich 0 sein.")]
+    [Range(0, byte.MaxValue, ErrorMessage="Kinderanzahl muss größer oder gleich 0 sein.")]
     public int? AnzahlKinder { get; set; }
 
     /// <summary>

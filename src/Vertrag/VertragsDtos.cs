@@ -50,7 +50,7 @@ public class FrvRvDto: VertragsDto, IJsonOnDeserializing, IJsonOnDeserialized{ /
 	/// <summary>
 	/// The upper bound 32767 is the largest Int16 value.
 	/// </summary>
-	[Range(0,32767,ErrorMessage ="Rentengarantiezeit muss größer oder gleich 0 sein.")]
+	[Range(0,short.MaxValue,ErrorMessage ="Rentengarantiezeit muss größer oder gleich 0 sein.")]
 	public int? Rentengarantiezeit {get;set;}
 	public Rentendynamiken RentenDynamik{get;set;}
 	public enum Rentendynamiken : byte {
@@ -79,7 +79,7 @@ public class FrvRvDto: VertragsDto, IJsonOnDeserializing, IJsonOnDeserialized{ /
 	/// <summary>
 	/// The upper bound 32767 is the largest Int16 value.
 	/// </summary>
-	[Range(0, 32767, ErrorMessage = "Rentensteigerung muss größer oder gleich 0 sein.")]
+	[Range(0, short.MaxValue, ErrorMessage = "Rentensteigerung muss größer oder gleich 0 sein.")]
 	public int? Rentensteigerung { get; set; }
 	private bool? _buzAktiv; // kann auch null sein bei alten Datensätzen (oder gar nicht vorhanden - s.u.)
 
